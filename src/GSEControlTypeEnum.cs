@@ -1,0 +1,11 @@
+namespace SCLLib
+{
+    /// <summary>
+    /// Implicit values follow declaration order, so reordering changes their numbers.
+    /// </summary>
+    public enum GSEControlTypeEnum
+    {
+        GSSE,
+        GOOSE,
+    }
+}

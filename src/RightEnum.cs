@@ -1,0 +1,12 @@
+namespace SCLLib
+{
+    /// <summary>
+    /// Implicit values follow declaration order, so reordering changes their numbers.
+    /// </summary>
+    public enum RightEnum
+    {
+        full,
+        fix,
+        dataflow,
+    }
+}
