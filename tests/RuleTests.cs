@@ -85,6 +85,7 @@ namespace SCLLib.Tests
             var ln0 = server.LDeviceList[0].LN0;
             var rc = ln0.ReportControlList[0];
             var svc = ln0.SampledValueControlList[0];
+            var log = ln0.LogControlList[0];
 
             Assert.Equal(RightEnum.full, ied.EngRight);
             Assert.False(ied.AccessPointList[0].Router);
@@ -93,7 +94,7 @@ namespace SCLLib.Tests
             Assert.False(server.Authentication.Password);
             Assert.Equal((true, false, false, true, 1u), (rc.TrgOps.Gi, rc.TrgOps.Dchg, rc.Buffered, rc.Indexed, rc.RptEnabled.Max));
             Assert.Equal((true, false), (rc.OptFields.BufOvfl, rc.OptFields.SeqNum));
-            Assert.Equal((true, true, "LLN0", 0u), (ln0.LogControlList[0].LogEna, ln0.LogControlList[0].ReasonCode, ln0.LogControlList[0].LnClass, ln0.LogControlList[0].IntgPd));
+            Assert.Equal((true, true, "LLN0", 0u), (log.LogEna, log.ReasonCode, log.LnClass, log.IntgPd));
             Assert.Equal((GSEControlTypeEnum.GOOSE, (uint?)null), (ln0.GSEControlList[0].Type, ln0.GSEControlList[0].ConfRev));
             Assert.Equal((true, SmpMod.SmpPerPeriod, true), (svc.Multicast, svc.SmpMod, svc.SmvOpts.SampleSynchronized));
             Assert.Equal(1, ln0.SettingControl.ActSG);
