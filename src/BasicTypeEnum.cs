@@ -42,7 +42,8 @@ namespace SCLLib
         LogOptFlds,
         EntryID,
         Octet6,
-        Octet16
+        Octet16,
+        VisString65
     }
 
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml;
 
 namespace SCLLib
@@ -15,7 +16,7 @@ namespace SCLLib
             Unit = XmlUtils.GetAttribute(node, "unit", false, null, "s");
             Multiplier = XmlUtils.GetAttribute(node, "multiplier", false, null, "m");
             // The element text must be numeric, or double.Parse throws.
-            Value = double.Parse(node.InnerText);
+            Value = double.Parse(node.InnerText, CultureInfo.InvariantCulture);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml;
@@ -47,6 +48,20 @@ namespace SCLLib.Tests
             Assert.Equal("01-0C-CD-01-00-01", gse.Address.PList[0].Value);
             Assert.Equal((4d, "s", "m"), (gse.MinTime.Value, gse.MinTime.Unit, gse.MinTime.Multiplier));
             Assert.Equal(1000d, gse.MaxTime.Value);
+
+            // A fractional time reads the same where the decimal mark is a comma.
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var doc = new XmlDocument();
+                doc.LoadXml("<MinTime>4.5</MinTime>");
+                Assert.Equal(4.5, new DurationInMilliSec(doc.DocumentElement).Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             Assert.Equal("MSVCB1", Assert.Single(ap.SMVList).CbName);
             Assert.Equal("4001", ap.SMVList[0].Address.PList[1].Value);
@@ -122,6 +137,7 @@ namespace SCLLib.Tests
             var stVal = mod.DAList[0];
             Assert.Equal((BasicTypeEnum.Enum, "Mod_E", FCEnum.ST, true), (stVal.BType, stVal.Type, stVal.FC, stVal.Dchg));
             Assert.Equal((ValKindEnum.RO, "status-only"), (mod.DAList[3].ValKind, mod.DAList[3].ValList[0]));
+            Assert.Equal(BasicTypeEnum.VisString65, templates.DOTypeList[1].DAList[1].BType);
 
             var asg = templates.DOTypeList.Single(t => t.CDC == "ASG");
             Assert.Equal(new[] { (FCEnum.SE, "setMag"), (FCEnum.SG, "setMag") }, asg.DAList.Select(d => (d.FC, d.Name)));
