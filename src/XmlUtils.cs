@@ -174,9 +174,9 @@ namespace SCLLib
             List<T> ret = new List<T>();
             if (list.Count > 0)
             {
-                foreach (var node1 in list)
+                foreach (var childNode in list)
                 {
-                    ret.Add((T)System.Activator.CreateInstance(typeof(T), node1));
+                    ret.Add((T)System.Activator.CreateInstance(typeof(T), childNode));
                 }
             }
 
